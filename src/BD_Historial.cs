@@ -196,7 +196,7 @@ namespace Flota
                 comando.CommandType = CommandType.StoredProcedure;
                 comando.CommandText = "dbo.setHistorial";
                 comando.Parameters.Add("@COD_HISTORIAL", System.Data.SqlDbType.Decimal).Value = DBNull.Value;
-                comando.Parameters.Add("@DESCRIPCION_MOVIMIENTO", System.Data.SqlDbType.VarChar).Value = m.Descripcion.Replace("',", "");
+                comando.Parameters.Add("@DESCRIPCION_MOVIMIENTO", System.Data.SqlDbType.VarChar).Value = m.Descripcion.Replace("'", "");
                 comando.Parameters.Add("@PATENTE", System.Data.SqlDbType.VarChar).Value = v.Patente.Replace("'", "");
                 comando.Parameters.Add("@FECHA", System.Data.SqlDbType.DateTime).Value = h.FechaDT;
                 comando.Parameters.Add("@KILOMETRAJE", System.Data.SqlDbType.Int).Value = h.Kilometraje;

@@ -175,7 +175,7 @@ namespace Flota
             {
                 if (value.Equals("") || value == null)
                     throw new S_Excepcion("E", "La fecha de la guía o factura no debe estar vacía.");
-                if (value.Length != 10)
+                if (value.Length != 10 && !value.Equals("null"))
                     throw new S_Excepcion("E", "La fecha de la guía o factura no tiene el largo o formato correcto (DD-MM-AAAA)");
                 
                 if (value.Equals("null"))

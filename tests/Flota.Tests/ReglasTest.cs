@@ -1,0 +1,112 @@
+using Flota;
+using Util;
+using Xunit;
+
+namespace Flota.Tests
+{
+    public class ReglasTest : System.IDisposable
+    {
+        private readonly Dialogos dialogos = new Dialogos();
+
+        public void Dispose()
+        {
+            dialogos.Dispose();
+        }
+
+        private string Rechaza(System.Action accion)
+        {
+            Assert.Throws<S_Excepcion>(accion);
+            return dialogos.Mensajes[dialogos.Mensajes.Count - 1];
+        }
+
+        [Fact]
+        public void Rut_modulo_once_con_K_y_cero()
+        {
+            S_Rut rut = new S_Rut();
+            Assert.True(rut.Validar("123456785"));
+            Assert.True(rut.Validar("10000013K"));
+            Assert.True(rut.Validar("10000013k"));
+            Assert.True(rut.Validar("100000040"));
+            Assert.False(rut.Validar("123456784"));
+            Assert.False(rut.Validar("1234a6785"));
+        }
+
+        [Fact]
+        public void Patente_dos_o_cuatro_letras_con_digito_verificador()
+        {
+            S_Patente patente = new S_Patente();
+            Assert.True(patente.Validar("AB12348"));
+            Assert.True(patente.Validar("BCDF122"));
+            Assert.True(patente.Validar("zz99996"));
+            Assert.False(patente.Validar("AB12347"));
+            Assert.False(patente.Validar("ABC1238"));
+            Assert.False(patente.Validar("AB1234"));
+        }
+
+        [Fact]
+        public void Moneda_con_separador_de_miles()
+        {
+            S_Convertir convertir = new S_Convertir();
+            Assert.Equal("1.234.567", convertir.ToMoneda("1234567"));
+            Assert.Equal("999", convertir.ToMoneda("999"));
+            Assert.Equal("0", convertir.ToMoneda("0"));
+        }
+
+        [Fact]
+        public void Conectar_exige_datos_y_agrega_la_instancia()
+        {
+            Obj_Conectar c = new Obj_Conectar();
+            Assert.Equal("El nombre de usuario no debe estar vacío", Rechaza(() => c.Nombre_Usuario = ""));
+            Assert.Equal("La contraseña no puede tener más de 30 caracteres", Rechaza(() => c.Contrasena = new string('x', 31)));
+            Assert.Equal("El nombre o dirección IP del servidor no debe estar vacío", Rechaza(() => c.Servidor = ""));
+            c.Nombre_Usuario = "o'neil";
+            c.Servidor = "srv";
+            Assert.Equal("o''neil", c.Nombre_Usuario);
+            Assert.Equal("srv\\SQLEXPRESS", c.Servidor);
+        }
+
+        [Fact]
+        public void Vehiculo_patente_y_digito_se_validan_juntos()
+        {
+            Obj_Vehiculo v = new Obj_Vehiculo();
+            Assert.Equal("La patente del vehiculo debe tener 6 carácteres", Rechaza(() => v.Patente = "AB123"));
+            v.Patente = "ab1234";
+            v.DV_Patente = "8";
+            Assert.Equal("'AB1234'", v.Patente);
+            v.Validar_Patente();
+            v.DV_Patente = "7";
+            Assert.Equal("La patente es incorrecta.", Rechaza(() => v.Validar_Patente()));
+        }
+
+        [Fact]
+        public void Vehiculo_campos_opcionales_fecha_y_texto()
+        {
+            Obj_Vehiculo v = new Obj_Vehiculo();
+            v.Mantencion_Cada = "";
+            Assert.Equal("null", v.Mantencion_Cada);
+            v.Mantencion_Cada = "010";
+            Assert.Equal("10", v.Mantencion_Cada);
+            Assert.Equal("El kilometraje de cada mantención debe ser numérico y entero.", Rechaza(() => v.Mantencion_Cada = "-5"));
+            v.Fecha_Adquisicion = "01-02-2020";
+            Assert.Equal("'01-02-2020'", v.Fecha_Adquisicion);
+            Assert.Equal("La fecha de adquisición no tiene el formato correcto", Rechaza(() => v.Fecha_Adquisicion = "2020-02-01"));
+            v.Marca = " o'higgins ";
+            Assert.Equal("'O''HIGGINS'", v.Marca);
+            v.Observacion = "";
+            Assert.Equal("null", v.Observacion);
+            Assert.Equal("El código del vehículo debe ser numérico y entero.", Rechaza(() => v.Cod_Vehiculo = "12a"));
+        }
+
+        [Fact]
+        public void Tiempo_anio_numerico_de_cuatro_digitos()
+        {
+            Obj_Tiempo t = new Obj_Tiempo();
+            t.Anio = "0210";
+            Assert.Equal("210", t.Anio);
+            Assert.Equal("El año no puede tener más de 4 dígitos.\nFormato: AAAA", Rechaza(() => t.Anio = "20101"));
+            Assert.Equal("El año debe ser numérico y entero en formato AAAA", Rechaza(() => t.Anio = "20a0"));
+            t.Mes = "03";
+            Assert.Equal("3", t.Mes);
+        }
+    }
+}
