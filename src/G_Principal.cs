@@ -20,9 +20,11 @@ namespace Flota
             bool conectado = S_NivelAcceso.Nombre_Usuario != null;
             bool administrador = S_NivelAcceso.Administrador();
             bool jefe = S_NivelAcceso.Jefe();
+            bool usuario = S_NivelAcceso.Usuario();
             conectarToolStripMenuItem.Enabled = !conectado;
             desconectarToolStripMenuItem.Enabled = conectado;
             vehiculosToolStripMenuItem.Enabled = administrador || jefe;
+            combustibleToolStripMenuItem.Enabled = administrador || jefe || usuario;
             toolStripStatusLabel_usuario.Text = "Desconectado";
             if (conectado)
             {
@@ -69,6 +71,11 @@ namespace Flota
         private void actualizarToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new G_Vehiculo("Actualizar").Show(this);
+        }
+
+        private void combustibleToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new G_OrdenCombustible().Show(this);
         }
     }
 }

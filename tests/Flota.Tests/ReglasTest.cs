@@ -98,6 +98,31 @@ namespace Flota.Tests
         }
 
         [Fact]
+        public void Orden_litros_y_precio_con_punto_o_coma_y_valores_null()
+        {
+            Obj_OrdenCombustible o = new Obj_OrdenCombustible();
+            o.Litros = "12,5";
+            Assert.Equal("12.5", o.Litros);
+            o.PrecioUnitario = "1234.56";
+            Assert.Equal("1234.56", o.PrecioUnitario);
+            Assert.Equal("Los litros de combustible no pueden tener más de 1 decimal", Rechaza(() => o.Litros = "12.55"));
+            Assert.Equal("Los litros de combustible no pueden tener más de 5 enteros", Rechaza(() => o.Litros = "123456,0"));
+            Assert.Equal("El precio unitario no puede tener más de 2 decimales", Rechaza(() => o.PrecioUnitario = "1,234"));
+            Assert.Equal("Formato incorrecto del precio unitario.\nFormato: 00000,00", Rechaza(() => o.PrecioUnitario = "123456"));
+            Assert.Equal("Los litros de combustible deben ser numéricos", Rechaza(() => o.Litros = "1a"));
+            o.Litros = "null";
+            o.FechaFactura = "null";
+            o.NumeroFactura = "null";
+            o.TipoDocumento = "null";
+            Assert.Equal("null", o.Litros);
+            Assert.Equal("null", o.FechaFactura);
+            Assert.Equal("null", o.TipoDocumento);
+            o.FechaFactura = "10-12-2026";
+            Assert.Equal("'10-12-2026'", o.FechaFactura);
+            Assert.Equal("La fecha de la guía o factura no tiene el largo o formato correcto (DD-MM-AAAA)", Rechaza(() => o.FechaFactura = "1-12-2026"));
+        }
+
+        [Fact]
         public void Tiempo_anio_numerico_de_cuatro_digitos()
         {
             Obj_Tiempo t = new Obj_Tiempo();
