@@ -2,8 +2,14 @@ namespace Flota
 {
     partial class G_Principal
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -26,6 +32,19 @@ namespace Flota
             this.ingresarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.actualizarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.combustibleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.historialToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tiposMovimientoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ingresarTipoMovimientoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.actualizarTipoMovimientoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.movimientosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mantencionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.proveedoresToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ingresarProveedorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.actualizarProveedorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.usuariosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ingresarUsuarioToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.actualizarUsuarioToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.consultasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel_usuario = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -37,7 +56,10 @@ namespace Flota
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.sistemaToolStripMenuItem,
             this.vehiculosToolStripMenuItem,
-            this.combustibleToolStripMenuItem});
+            this.combustibleToolStripMenuItem,
+            this.historialToolStripMenuItem,
+            this.mantencionToolStripMenuItem,
+            this.consultasToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(784, 24);
@@ -96,6 +118,94 @@ namespace Flota
             this.combustibleToolStripMenuItem.Text = "Combustible";
             this.combustibleToolStripMenuItem.Click += new System.EventHandler(this.combustibleToolStripMenuItem_Click);
             // 
+            // historialToolStripMenuItem
+            // 
+            this.historialToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tiposMovimientoToolStripMenuItem,
+            this.movimientosToolStripMenuItem});
+            this.historialToolStripMenuItem.Name = "historialToolStripMenuItem";
+            this.historialToolStripMenuItem.Text = "Historial";
+            // 
+            // tiposMovimientoToolStripMenuItem
+            // 
+            this.tiposMovimientoToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ingresarTipoMovimientoToolStripMenuItem,
+            this.actualizarTipoMovimientoToolStripMenuItem});
+            this.tiposMovimientoToolStripMenuItem.Name = "tiposMovimientoToolStripMenuItem";
+            this.tiposMovimientoToolStripMenuItem.Text = "Tipos de movimiento";
+            // 
+            // ingresarTipoMovimientoToolStripMenuItem
+            // 
+            this.ingresarTipoMovimientoToolStripMenuItem.Name = "ingresarTipoMovimientoToolStripMenuItem";
+            this.ingresarTipoMovimientoToolStripMenuItem.Text = "Ingresar";
+            this.ingresarTipoMovimientoToolStripMenuItem.Click += new System.EventHandler(this.ingresarTipoMovimientoToolStripMenuItem_Click);
+            // 
+            // actualizarTipoMovimientoToolStripMenuItem
+            // 
+            this.actualizarTipoMovimientoToolStripMenuItem.Name = "actualizarTipoMovimientoToolStripMenuItem";
+            this.actualizarTipoMovimientoToolStripMenuItem.Text = "Actualizar";
+            this.actualizarTipoMovimientoToolStripMenuItem.Click += new System.EventHandler(this.actualizarTipoMovimientoToolStripMenuItem_Click);
+            // 
+            // movimientosToolStripMenuItem
+            // 
+            this.movimientosToolStripMenuItem.Name = "movimientosToolStripMenuItem";
+            this.movimientosToolStripMenuItem.Text = "Movimientos";
+            this.movimientosToolStripMenuItem.Click += new System.EventHandler(this.movimientosToolStripMenuItem_Click);
+            // 
+            // mantencionToolStripMenuItem
+            // 
+            this.mantencionToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.proveedoresToolStripMenuItem,
+            this.usuariosToolStripMenuItem});
+            this.mantencionToolStripMenuItem.Name = "mantencionToolStripMenuItem";
+            this.mantencionToolStripMenuItem.Text = "Mantención";
+            // 
+            // proveedoresToolStripMenuItem
+            // 
+            this.proveedoresToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ingresarProveedorToolStripMenuItem,
+            this.actualizarProveedorToolStripMenuItem});
+            this.proveedoresToolStripMenuItem.Name = "proveedoresToolStripMenuItem";
+            this.proveedoresToolStripMenuItem.Text = "Proveedores";
+            // 
+            // ingresarProveedorToolStripMenuItem
+            // 
+            this.ingresarProveedorToolStripMenuItem.Name = "ingresarProveedorToolStripMenuItem";
+            this.ingresarProveedorToolStripMenuItem.Text = "Ingresar";
+            this.ingresarProveedorToolStripMenuItem.Click += new System.EventHandler(this.ingresarProveedorToolStripMenuItem_Click);
+            // 
+            // actualizarProveedorToolStripMenuItem
+            // 
+            this.actualizarProveedorToolStripMenuItem.Name = "actualizarProveedorToolStripMenuItem";
+            this.actualizarProveedorToolStripMenuItem.Text = "Actualizar";
+            this.actualizarProveedorToolStripMenuItem.Click += new System.EventHandler(this.actualizarProveedorToolStripMenuItem_Click);
+            // 
+            // usuariosToolStripMenuItem
+            // 
+            this.usuariosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ingresarUsuarioToolStripMenuItem,
+            this.actualizarUsuarioToolStripMenuItem});
+            this.usuariosToolStripMenuItem.Name = "usuariosToolStripMenuItem";
+            this.usuariosToolStripMenuItem.Text = "Usuarios";
+            // 
+            // ingresarUsuarioToolStripMenuItem
+            // 
+            this.ingresarUsuarioToolStripMenuItem.Name = "ingresarUsuarioToolStripMenuItem";
+            this.ingresarUsuarioToolStripMenuItem.Text = "Ingresar";
+            this.ingresarUsuarioToolStripMenuItem.Click += new System.EventHandler(this.ingresarUsuarioToolStripMenuItem_Click);
+            // 
+            // actualizarUsuarioToolStripMenuItem
+            // 
+            this.actualizarUsuarioToolStripMenuItem.Name = "actualizarUsuarioToolStripMenuItem";
+            this.actualizarUsuarioToolStripMenuItem.Text = "Actualizar";
+            this.actualizarUsuarioToolStripMenuItem.Click += new System.EventHandler(this.actualizarUsuarioToolStripMenuItem_Click);
+            // 
+            // consultasToolStripMenuItem
+            // 
+            this.consultasToolStripMenuItem.Name = "consultasToolStripMenuItem";
+            this.consultasToolStripMenuItem.Text = "Consultas";
+            this.consultasToolStripMenuItem.Click += new System.EventHandler(this.consultasToolStripMenuItem_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -142,6 +252,19 @@ namespace Flota
         private System.Windows.Forms.ToolStripMenuItem ingresarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem actualizarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem combustibleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem historialToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tiposMovimientoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ingresarTipoMovimientoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem actualizarTipoMovimientoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem movimientosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mantencionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem proveedoresToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ingresarProveedorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem actualizarProveedorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem usuariosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ingresarUsuarioToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem actualizarUsuarioToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem consultasToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel_usuario;
     }

@@ -25,6 +25,11 @@ namespace Flota
             desconectarToolStripMenuItem.Enabled = conectado;
             vehiculosToolStripMenuItem.Enabled = administrador || jefe;
             combustibleToolStripMenuItem.Enabled = administrador || jefe || usuario;
+            historialToolStripMenuItem.Enabled = administrador || jefe || usuario;
+            tiposMovimientoToolStripMenuItem.Enabled = administrador || jefe;
+            mantencionToolStripMenuItem.Enabled = administrador || jefe;
+            usuariosToolStripMenuItem.Enabled = administrador;
+            consultasToolStripMenuItem.Enabled = administrador || jefe || usuario;
             toolStripStatusLabel_usuario.Text = "Desconectado";
             if (conectado)
             {
@@ -76,6 +81,46 @@ namespace Flota
         private void combustibleToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new G_OrdenCombustible().Show(this);
+        }
+
+        private void ingresarTipoMovimientoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new G_TipoMovimiento("Insertar").Show(this);
+        }
+
+        private void actualizarTipoMovimientoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new G_TipoMovimiento("Actualizar").Show(this);
+        }
+
+        private void movimientosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new G_Historial().Show(this);
+        }
+
+        private void ingresarProveedorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new G_Proveedor("Insertar").Show(this);
+        }
+
+        private void actualizarProveedorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new G_Proveedor("Actualizar").Show(this);
+        }
+
+        private void ingresarUsuarioToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new G_Usuario("Insertar").Show(this);
+        }
+
+        private void actualizarUsuarioToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new G_Usuario("Actualizar").Show(this);
+        }
+
+        private void consultasToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new G_Consulta().Show(this);
         }
     }
 }

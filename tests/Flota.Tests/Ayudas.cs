@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -22,7 +24,7 @@ namespace Flota.Tests
     {
         public readonly List<string> Mensajes = new List<string>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-        private readonly Dictionary<Type, Action<Form>> acciones = new Dictionary<Type, Action<Form>>();
+        private readonly Dictionary<string, Action<Form>> acciones = new Dictionary<string, Action<Form>>();
         private readonly HashSet<Form> vistos = new HashSet<Form>();
 
         public Dialogos()
@@ -35,7 +37,19 @@ namespace Flota.Tests
 
         public void Al<T>(Action<T> accion) where T : Form
         {
-            acciones[typeof(T)] = f => accion((T)f);
+            acciones[typeof(T).Name] = f => accion((T)f);
+        }
+
+        /// <summary>
+        /// Chooses a file in the next file dialog, as a user types its name and clicks Open.
+        /// </summary>
+        public void Elegir(string archivo)
+        {
+            acciones["DialogForm"] = f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = archivo;
+                ((Button)f.AcceptButton).PerformClick();
+            };
         }
 
         private void Revisar(object sender, EventArgs e)
@@ -47,10 +61,10 @@ namespace Flota.Tests
                     Mensajes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                     f.Close();
                 }
-                else if (acciones.ContainsKey(f.GetType()) && vistos.Add(f))
+                else if (acciones.ContainsKey(f.GetType().Name) && vistos.Add(f))
                 {
                     Form dialogo = f;
-                    f.BeginInvoke(new Action(() => acciones[dialogo.GetType()](dialogo)));
+                    f.BeginInvoke(new Action(() => acciones[dialogo.GetType().Name](dialogo)));
                 }
             }
         }
@@ -88,6 +102,26 @@ namespace Flota.Tests
             g.ClearSelection();
             g.Rows[fila].Cells[0].Selected = true;
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Renders the document of the preview that the form opened, as the preview does, and
+        /// counts the dark pixels of its one page.
+        /// </summary>
+        public static int PixelesDeLaVistaPrevia()
+        {
+            PrintPreviewDialog vista = Application.OpenForms.OfType<PrintPreviewDialog>().Last();
+            PreviewPrintController controlador = new PreviewPrintController();
+            vista.Document.PrintController = controlador;
+            vista.Document.Print();
+            PreviewPageInfo[] paginas = controlador.GetPreviewPageInfo();
+            Assert.Single(paginas);
+            Bitmap pagina = new Bitmap(paginas[0].Image);
+            int oscuros = 0;
+            for (int x = 0; x < pagina.Width; x += 2)
+                for (int y = 0; y < pagina.Height; y += 2)
+                    if (pagina.GetPixel(x, y).GetBrightness() < 0.5f) oscuros++;
+            return oscuros;
         }
 
         public static T Mostrar<T>(T f) where T : Form

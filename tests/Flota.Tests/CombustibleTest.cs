@@ -25,26 +25,6 @@ namespace Flota.Tests
             return dialogos.Mensajes[dialogos.Mensajes.Count - 1];
         }
 
-        /// <summary>
-        /// Renders the document of the preview that the form opened, as the preview does, and
-        /// counts the dark pixels of its one page.
-        /// </summary>
-        private static int PixelesDeLaVistaPrevia()
-        {
-            PrintPreviewDialog vista = Application.OpenForms.OfType<PrintPreviewDialog>().Last();
-            PreviewPrintController controlador = new PreviewPrintController();
-            vista.Document.PrintController = controlador;
-            vista.Document.Print();
-            PreviewPageInfo[] paginas = controlador.GetPreviewPageInfo();
-            Assert.Single(paginas);
-            Bitmap pagina = new Bitmap(paginas[0].Image);
-            int oscuros = 0;
-            for (int x = 0; x < pagina.Width; x += 2)
-                for (int y = 0; y < pagina.Height; y += 2)
-                    if (pagina.GetPixel(x, y).GetBrightness() < 0.5f) oscuros++;
-            return oscuros;
-        }
-
         [Fact]
         public void Emitir_rechazar_completar_anular_y_vista_previa()
         {

@@ -123,6 +123,39 @@ namespace Flota.Tests
         }
 
         [Fact]
+        public void Proveedor_textos_null_y_rut_con_digito()
+        {
+            Obj_Proveedor p = new Obj_Proveedor();
+            p.Razon_Social = "null";
+            Assert.Equal("null", p.Razon_Social);
+            p.Nombre_Fantasia = "null";
+            Assert.Equal("'NULL'", p.Nombre_Fantasia);
+            p.Ciudad = "";
+            Assert.Equal("null", p.Ciudad);
+            p.Cod_Proveedor = "007";
+            Assert.Equal("7", p.Cod_Proveedor);
+            Assert.Equal("El rut debe ser numérico y entero", Rechaza(() => p.RUT = "12.345"));
+            p.RUT = "012345678";
+            p.DV = "5";
+            Assert.Equal("12345678", p.RUT);
+            p.Validar_Rut();
+            p.DV = "4";
+            Assert.Equal("El Rut del proveedor es incorrecto", Rechaza(() => p.Validar_Rut()));
+        }
+
+        [Fact]
+        public void Usuario_nombre_sin_espacios_y_comillas()
+        {
+            Obj_Usuario u = new Obj_Usuario();
+            Assert.Equal("El nombre de usuario no debe contener espacios", Rechaza(() => u.Nombre_usuario = "ana soto"));
+            u.Nombre_usuario = "o'neil";
+            Assert.Equal("'oneil'", u.Nombre_usuario);
+            u.Contrasena = "a'b";
+            Assert.Equal("'a''b'", u.Contrasena);
+            Assert.Equal("El teléfono del usuario no puede tener más de 20 carácteres", Rechaza(() => u.Telefono = new string('9', 21)));
+        }
+
+        [Fact]
         public void Tiempo_anio_numerico_de_cuatro_digitos()
         {
             Obj_Tiempo t = new Obj_Tiempo();
