@@ -60,10 +60,10 @@ namespace Flota.Tests
         public void Vehiculos_combustible_con_rendimiento_estadistica_y_gastos()
         {
             BaseDatos.Conectar();
-            Datos.Vehiculo("HJKL34", "2");
+            Datos.Vehiculo("AB1234", "8");
             new BD_Proveedor().setProveedor(Datos.Proveedor("Copec Ruta 5", "12345678", "5"), "Insertar");
-            Orden("HJKL34", "1000", "40");
-            Orden("HJKL34", "1500", "50");
+            Orden("AB1234", "1000", "40");
+            Orden("AB1234", "1500", "50");
             Obj_Historial h = new Obj_Historial();
             h.FechaDT = "02-12-2026";
             h.Kilometraje = "1500";
@@ -75,21 +75,21 @@ namespace Flota.Tests
             Obj_Movimiento m = new Obj_Movimiento();
             m.Descripcion = "Chofer";
             Obj_Vehiculo v = new Obj_Vehiculo();
-            v.Patente = "HJKL34";
+            v.Patente = "AB1234";
             new BD_Historial().setAdjunto(h, m, v, new System.Collections.Generic.List<Obj_Adjunto>());
             using (G_Consulta f = Mostrar(new G_Consulta()))
             {
-                Assert.Equal("HJKL34", Consultar(f, "Vehículos", "hjkl").Rows[0]["Patente"]);
-                Assert.Equal(2, Consultar(f, "Órdenes de combustible", "HJKL34").Rows.Count);
-                DataTable informe = Consultar(f, "Informe de combustible", "HJKL34");
+                Assert.Equal("AB1234", Consultar(f, "Vehículos", "ab12").Rows[0]["Patente"]);
+                Assert.Equal(2, Consultar(f, "Órdenes de combustible", "AB1234").Rows.Count);
+                DataTable informe = Consultar(f, "Informe de combustible", "AB1234");
                 Assert.Equal(2, informe.Rows.Count);
                 DataRow segunda = informe.Select("Kilometraje=1500")[0];
                 Assert.Equal(10m, segunda["Rendimiento Orden"]);
                 Assert.Equal(50000m, segunda["Total"]);
-                DataRow estadistica = Consultar(f, "Estadística de un vehículo", "HJKL34").Rows[0];
+                DataRow estadistica = Consultar(f, "Estadística de un vehículo", "AB1234").Rows[0];
                 Assert.Equal(90m, estadistica["Litros"]);
                 Assert.Equal(500L, System.Convert.ToInt64(estadistica["Kilómetros Recorridos"]));
-                DataRow gastos = Consultar(f, "Gastos e ingresos de un vehículo", "HJKL34").Rows[0];
+                DataRow gastos = Consultar(f, "Gastos e ingresos de un vehículo", "AB1234").Rows[0];
                 Assert.Equal("Especial", gastos["Tipo Gasto"]);
                 Assert.Equal(1190m, gastos["Total"]);
             }
@@ -115,7 +115,7 @@ namespace Flota.Tests
         public void Registro_de_auditoria_solo_para_el_administrador()
         {
             BaseDatos.Conectar();
-            new BD_Proveedor().setProveedor(Datos.Proveedor("Esso Norte", "11111111", "1"), "Insertar");
+            new BD_Proveedor().setProveedor(Datos.Proveedor("Esso Norte", "10000004", "0"), "Insertar");
             using (G_Consulta f = Mostrar(new G_Consulta()))
             {
                 DataTable registro = Consultar(f, "Registro", "Esso");
