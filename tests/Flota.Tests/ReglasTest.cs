@@ -156,6 +156,51 @@ namespace Flota.Tests
         }
 
         [Fact]
+        public void Historial_montos_fecha_y_observacion_con_neto_cero()
+        {
+            Obj_Historial h = new Obj_Historial();
+            h.Fecha = "20-11-2026";
+            Assert.Equal("'20-11-2026'", h.Fecha);
+            Assert.Equal("La fecha del movimiento no tiene el formato correcto", Rechaza(() => h.Fecha = "2026-11-20"));
+            Assert.Equal("El neto debe ser numérico y entero", Rechaza(() => h.Neto = "10.5"));
+            Assert.Equal("El total debe ser numérico y entero", Rechaza(() => h.Total = "-1"));
+            h.Neto = "0";
+            h.Observacion = "";
+            Assert.Equal("Debe ingresar una observación", Rechaza(() => h.ValidarNeto()));
+            h.Observacion = " o'k ";
+            Assert.Equal("'O''K'", h.Observacion);
+            h.ValidarNeto();
+            h.FechaDT = "null";
+            Assert.Equal(System.DBNull.Value, h.FechaDT);
+            Assert.Throws<System.Exception>(() => h.FechaDT = "");
+        }
+
+        [Fact]
+        public void Historial_lineas_de_detalle()
+        {
+            Obj_Historial h = new Obj_Historial();
+            h.Descripcion_Detalle = " pastillas ";
+            Assert.Equal("'PASTILLAS'", h.Descripcion_Detalle);
+            Assert.Equal("La descripción no puede tener más de 200 carácteres", Rechaza(() => h.Descripcion_Detalle = new string('x', 201)));
+            h.Cantidad_Detalle = "02";
+            Assert.Equal("2", h.Cantidad_Detalle);
+            Assert.Equal("La cantidad debe ser numérica y entera", Rechaza(() => h.Cantidad_Detalle = "40000"));
+            Assert.Equal("El valor del detalle debe ser numerico", Rechaza(() => h.Valor_Detalle = "1,5"));
+        }
+
+        [Fact]
+        public void Movimiento_descripcion_y_compra_o_venta()
+        {
+            Obj_Movimiento m = new Obj_Movimiento();
+            m.Descripcion = " cambio de aceite ";
+            Assert.Equal("'CAMBIO DE ACEITE'", m.Descripcion);
+            m.Compra_Venta = "venta (Ingreso)";
+            Assert.Equal("'V'", m.Compra_Venta);
+            Assert.Equal("Debe seleccionar si es compra o venta.", Rechaza(() => m.Compra_Venta = ""));
+            Assert.Equal("El código del movimiento debe ser numérico y entero", Rechaza(() => m.Cod_Movimiento = "12a"));
+        }
+
+        [Fact]
         public void Tiempo_anio_numerico_de_cuatro_digitos()
         {
             Obj_Tiempo t = new Obj_Tiempo();
