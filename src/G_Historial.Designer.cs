@@ -212,7 +212,7 @@ namespace Flota
             // 
             this.dateTimePicker_fecha.Location = new System.Drawing.Point(110, 73);
             this.dateTimePicker_fecha.Name = "dateTimePicker_fecha";
-            this.dateTimePicker_fecha.Size = new System.Drawing.Size(170, 20);
+            this.dateTimePicker_fecha.Size = new System.Drawing.Size(190, 20);
             this.dateTimePicker_fecha.TabIndex = 2;
             // 
             // label5

@@ -21,7 +21,6 @@ namespace Flota
             try
             {
                 comboBox_usuario.DataSource = new BD_Usuario().getNombresUsuarios();
-                comboBox_usuario.SelectedIndex = -1;
             }
             catch
             {
@@ -44,7 +43,7 @@ namespace Flota
         {
             try
             {
-                if (!contexto.Equals("Actualizar") || comboBox_usuario.SelectedIndex < 0)
+                if (!contexto.Equals("Actualizar"))
                     return;
                 string[,] datos = new BD_Usuario().getDatosUsuario(comboBox_usuario.Text);
                 textBox_nombreCompleto.Text    = datos[0, 0];
