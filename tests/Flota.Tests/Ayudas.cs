@@ -35,6 +35,11 @@ namespace Flota.Tests
             timer.Start();
         }
 
+        public string Ultimo
+        {
+            get { return Mensajes[Mensajes.Count - 1]; }
+        }
+
         public void Al<T>(Action<T> accion) where T : Form
         {
             acciones[typeof(T).Name] = f => accion((T)f);
@@ -77,6 +82,11 @@ namespace Flota.Tests
 
     public static class Formularios
     {
+        public static ToolStripItem Menu(G_Principal p, string nombre)
+        {
+            return (ToolStripItem)typeof(G_Principal).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p);
+        }
+
         public static T Control<T>(Control f, string nombre) where T : Control
         {
             return (T)f.Controls.Find(nombre, true)[0];

@@ -91,7 +91,7 @@ namespace Flota.Tests
             Assert.Equal(codigo, bd.getOrdenesIncompletas("CD5678").Rows[0]["Código Orden Combustible"].ToString());
 
             Assert.Throws<S_Excepcion>(() => bd.getCantidadOrdenesIncompletas("CD5678"));
-            Assert.StartsWith("El vehículo tiene una orden de combustible incompleta", dialogos.Mensajes[dialogos.Mensajes.Count - 1]);
+            Assert.StartsWith("El vehículo tiene una orden de combustible incompleta", dialogos.Ultimo);
         }
 
         [Fact]
@@ -100,7 +100,7 @@ namespace Flota.Tests
             BaseDatos.Conectar();
             new BD_Proveedor().setProveedor(Datos.Proveedor("Shell Prat", "76543210", "3"), "Insertar");
             Assert.Throws<S_Excepcion>(() => new BD_Proveedor().setProveedor(Datos.Proveedor("Shell Otra", "76543210", "3"), "Insertar"));
-            Assert.Equal("Proveedor o rut ya existen.", dialogos.Mensajes[dialogos.Mensajes.Count - 1]);
+            Assert.Equal("Proveedor o rut ya existen.", dialogos.Ultimo);
         }
 
         [Fact]

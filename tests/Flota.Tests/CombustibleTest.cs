@@ -20,11 +20,6 @@ namespace Flota.Tests
             dialogos.Dispose();
         }
 
-        private string Ultimo()
-        {
-            return dialogos.Mensajes[dialogos.Mensajes.Count - 1];
-        }
-
         [Fact]
         public void Emitir_rechazar_completar_anular_y_vista_previa()
         {
@@ -40,12 +35,12 @@ namespace Flota.Tests
                 Escribir(f, "textBox_kilometraje", "1000");
                 Clic(f, "button_emitir");
                 string codigo = Control<TextBox>(f, "textBox_codigo").Text;
-                Assert.Equal("Orden de combustible N° " + codigo + " emitida con éxito", Ultimo());
+                Assert.Equal("Orden de combustible N° " + codigo + " emitida con éxito", dialogos.Ultimo);
                 Assert.Equal(1, grilla.Rows.Count);
                 Assert.True(grilla.Rows[0].Selected);
 
                 Clic(f, "button_emitir");
-                Assert.StartsWith("El vehículo tiene una orden de combustible incompleta", Ultimo());
+                Assert.StartsWith("El vehículo tiene una orden de combustible incompleta", dialogos.Ultimo);
                 Assert.Equal(1, grilla.Rows.Count);
 
                 Clic(f, "button_preliminar");
@@ -58,7 +53,7 @@ namespace Flota.Tests
                 Escribir(f, "textBox_numeroFactura", "5501");
                 Escribir(f, "comboBox_tipoDocumento", "Factura");
                 Clic(f, "button_guardar");
-                Assert.Equal("Orden de combustible completada con éxito", Ultimo());
+                Assert.Equal("Orden de combustible completada con éxito", dialogos.Ultimo);
                 Assert.Equal(0, grilla.Rows.Count);
                 DataRow orden = new BD_Combustible().getOrdenCombustible(codigo, "Código Orden", null).Rows[0];
                 Assert.Equal(45.5m, orden["Litros"]);
@@ -67,9 +62,9 @@ namespace Flota.Tests
                 Assert.Equal("ANA SOTO", orden["Chofer"]);
 
                 Clic(f, "button_anular");
-                Assert.Equal("Orden de combustible anulada", Ultimo());
+                Assert.Equal("Orden de combustible anulada", dialogos.Ultimo);
                 Clic(f, "button_preliminar");
-                Assert.Equal("La orden de combustible no existe o está anulada", Ultimo());
+                Assert.Equal("La orden de combustible no existe o está anulada", dialogos.Ultimo);
             }
         }
     }

@@ -27,11 +27,6 @@ namespace Flota.Tests
             Clic(f, "button_conectar");
         }
 
-        private static ToolStripItem Menu(G_Principal p, string nombre)
-        {
-            return (ToolStripItem)typeof(G_Principal).GetField(nombre, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(p);
-        }
-
         [Fact]
         public void Conectar_habilita_los_menus_del_rol_y_desconectar_los_quita()
         {
@@ -111,7 +106,7 @@ namespace Flota.Tests
             {
                 Llenar(f, "HJKL34", "2", "Rojo");
                 Clic(f, "button_guardar");
-                Assert.Equal("Vehículo guardado con éxito", dialogos.Mensajes[dialogos.Mensajes.Count - 1]);
+                Assert.Equal("Vehículo guardado con éxito", dialogos.Ultimo);
                 Assert.Equal("", Control<TextBox>(f, "textBox_patente").Text);
             }
             DataRow fila = new BD_Vehiculo().getVehiculos("HJKL34", "Cualquiera", null).Rows[0];
@@ -128,7 +123,7 @@ namespace Flota.Tests
                 Assert.Equal("Camino a Melipilla 9000", Control<ComboBox>(f, "comboBox_direccion").Text);
                 Escribir(f, "textBox_color", "Verde");
                 Clic(f, "button_guardar");
-                Assert.Equal("Vehículo guardado con éxito", dialogos.Mensajes[dialogos.Mensajes.Count - 1]);
+                Assert.Equal("Vehículo guardado con éxito", dialogos.Ultimo);
             }
             fila = new BD_Vehiculo().getVehiculos("HJKL34", "Cualquiera", null).Rows[0];
             Assert.Equal("VERDE", fila["Color"]);

@@ -19,11 +19,6 @@ namespace Flota.Tests
             dialogos.Dispose();
         }
 
-        private string Ultimo()
-        {
-            return dialogos.Mensajes[dialogos.Mensajes.Count - 1];
-        }
-
         [Fact]
         public void Crear_y_renombrar_un_tipo_de_movimiento()
         {
@@ -33,7 +28,7 @@ namespace Flota.Tests
                 Escribir(f, "textBox_descripcion", "Cambio de aceite");
                 Escribir(f, "comboBox_compraVenta", "Compra (Gasto)");
                 Clic(f, "button_guardar");
-                Assert.Equal("Tipo de movimiento guardado con éxito", Ultimo());
+                Assert.Equal("Tipo de movimiento guardado con éxito", dialogos.Ultimo);
             }
             using (G_TipoMovimiento f = Mostrar(new G_TipoMovimiento("Actualizar")))
             {
@@ -90,7 +85,7 @@ namespace Flota.Tests
                 dialogos.Elegir(archivo);
                 Clic(f, "button_agregarArchivo");
                 Clic(f, "button_guardar");
-                Assert.Equal("Movimiento guardado con éxito", Ultimo());
+                Assert.Equal("Movimiento guardado con éxito", dialogos.Ultimo);
 
                 Escribir(f, "textBox_filtroValor", "BCDF12");
                 Clic(f, "button_filtrar");
@@ -113,7 +108,7 @@ namespace Flota.Tests
                 Assert.Equal(0, Control<DataGridView>(f, "dataGridView_archivos").Rows.Count);
 
                 Clic(f, "button_anular");
-                Assert.Equal("Movimiento anulado", Ultimo());
+                Assert.Equal("Movimiento anulado", dialogos.Ultimo);
             }
             DataRow fila = new BD_Historial().getHistorial("BCDF12", "Cualquiera", null).Rows[0];
             Assert.Equal(false, fila["Vigente"]);
@@ -133,7 +128,7 @@ namespace Flota.Tests
                 Escribir(f, "textBox_iva", "0");
                 Escribir(f, "textBox_total", "0");
                 Clic(f, "button_guardar");
-                Assert.Equal("Movimiento guardado con éxito", Ultimo());
+                Assert.Equal("Movimiento guardado con éxito", dialogos.Ultimo);
             }
             using (G_OrdenCombustible f = Mostrar(new G_OrdenCombustible()))
             {

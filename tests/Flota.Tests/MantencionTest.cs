@@ -17,11 +17,6 @@ namespace Flota.Tests
             dialogos.Dispose();
         }
 
-        private string Ultimo()
-        {
-            return dialogos.Mensajes[dialogos.Mensajes.Count - 1];
-        }
-
         private static void Llenar(Form f, string fantasia, string rut, string dv)
         {
             Escribir(f, "textBox_razonSocial", fantasia + " S.A.");
@@ -41,13 +36,13 @@ namespace Flota.Tests
             {
                 Llenar(f, "Lubricentro Ñuñoa", "10000013", "5");
                 Clic(f, "button_guardar");
-                Assert.Equal("El Rut del proveedor es incorrecto", Ultimo());
+                Assert.Equal("El Rut del proveedor es incorrecto", dialogos.Ultimo);
                 Escribir(f, "textBox_dv", "k");
                 Clic(f, "button_guardar");
-                Assert.Equal("Proveedor guardado con éxito", Ultimo());
+                Assert.Equal("Proveedor guardado con éxito", dialogos.Ultimo);
                 Llenar(f, "Otro Lubricentro", "10000013", "K");
                 Clic(f, "button_guardar");
-                Assert.Equal("Proveedor o rut ya existen.", Ultimo());
+                Assert.Equal("Proveedor o rut ya existen.", dialogos.Ultimo);
             }
             using (G_Proveedor f = Mostrar(new G_Proveedor("Actualizar")))
             {
@@ -58,7 +53,7 @@ namespace Flota.Tests
                 Assert.Equal("K", Control<TextBox>(f, "textBox_dv").Text);
                 Escribir(f, "textBox_ciudad", "Gran Santiago");
                 Clic(f, "button_guardar");
-                Assert.Equal("Proveedor guardado con éxito", Ultimo());
+                Assert.Equal("Proveedor guardado con éxito", dialogos.Ultimo);
             }
             DataTable proveedores = new BD_Proveedor().getProveedor("lubricentro");
             Assert.Equal(1, proveedores.Rows.Count);
@@ -75,11 +70,6 @@ namespace Flota.Tests
             Control<CheckBox>(f, "checkBox_jefe").Checked = jefe;
         }
 
-        private static ToolStripItem Menu(G_Principal p, string nombre)
-        {
-            return (ToolStripItem)typeof(G_Principal).GetField(nombre, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(p);
-        }
-
         [Fact]
         public void Crear_cambiar_y_eliminar_un_login()
         {
@@ -89,13 +79,13 @@ namespace Flota.Tests
             {
                 Usuario(f, "jefe2", true);
                 Clic(f, "button_guardar");
-                Assert.StartsWith("La contraseña es muy simple", Ultimo());
+                Assert.StartsWith("La contraseña es muy simple", dialogos.Ultimo);
                 Usuario(f, "Clave.2025", true);
                 Clic(f, "button_guardar");
-                Assert.Equal("Usuario guardado con éxito", Ultimo());
+                Assert.Equal("Usuario guardado con éxito", dialogos.Ultimo);
                 Usuario(f, "Clave.2025", true);
                 Clic(f, "button_guardar");
-                Assert.Equal("Ese nombre de usuario ya existe", Ultimo());
+                Assert.Equal("Ese nombre de usuario ya existe", dialogos.Ultimo);
             }
 
             BaseDatos.Conectar("jefe2", "Clave.2025");
@@ -113,7 +103,7 @@ namespace Flota.Tests
                 Assert.True(Control<CheckBox>(f, "checkBox_jefe").Checked);
                 Usuario(f, "Clave.2026", false);
                 Clic(f, "button_guardar");
-                Assert.Equal("Usuario guardado con éxito", Ultimo());
+                Assert.Equal("Usuario guardado con éxito", dialogos.Ultimo);
             }
             BaseDatos.Conectar("jefe2", "Clave.2026");
             Assert.True(S_NivelAcceso.Usuario());
@@ -123,7 +113,7 @@ namespace Flota.Tests
             {
                 Usuario(f, "Clave.2026", false);
                 Clic(f, "button_eliminar");
-                Assert.Equal("Usuario eliminado con éxito", Ultimo());
+                Assert.Equal("Usuario eliminado con éxito", dialogos.Ultimo);
             }
             // A new start of the program has no pooled connections.
             SqlConnection.ClearAllPools();

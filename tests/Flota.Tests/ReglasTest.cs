@@ -16,7 +16,7 @@ namespace Flota.Tests
         private string Rechaza(System.Action accion)
         {
             Assert.Throws<S_Excepcion>(accion);
-            return dialogos.Mensajes[dialogos.Mensajes.Count - 1];
+            return dialogos.Ultimo;
         }
 
         [Fact]
