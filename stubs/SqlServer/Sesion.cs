@@ -10,7 +10,6 @@ namespace SqlServerStub;
 public class Sesion
 {
     private const byte DONE_MORE = 0x01, DONE_ERROR = 0x02, DONE_COUNT = 0x10, DONE_ATTN = 0x20;
-    private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
     private static long transacciones;
 
     private readonly TcpClient cliente;
@@ -185,10 +184,10 @@ public class Sesion
         }
         EnvChange(1, "Flota", "master");
         salida.WriteByte(0xE3);
-        U16(3 + Collation.Length);
+        U16(3 + Valores.Collation.Length);
         salida.WriteByte(7);
-        salida.WriteByte((byte)Collation.Length);
-        salida.Write(Collation);
+        salida.WriteByte((byte)Valores.Collation.Length);
+        salida.Write(Valores.Collation);
         salida.WriteByte(0);
         EnvChange(2, "us_english", "");
         EnvChange(4, tamanoPaquete.ToString(), "4096");

@@ -8,7 +8,7 @@ namespace SqlServerStub;
 public static class Valores
 {
     private static readonly DateTime Base1900 = new DateTime(1900, 1, 1);
-    private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+    public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
     // ------------------------------------------------------------ parameters
 
