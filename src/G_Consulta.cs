@@ -20,6 +20,8 @@ namespace Flota
         {
             // Only the territory query filters by a chosen column.
             comboBox_filtro.Visible = comboBox_consulta.Text.Equals("Territorio");
+            if (dataGridView_consulta.Rows.Count > 0)
+                dataGridView_consulta.CurrentCell = dataGridView_consulta[0, 0];
             dataGridView_consulta.DataSource = null;
         }
 

@@ -65,6 +65,8 @@ namespace Flota
             textBox_direccion.Clear();
             archivos.Clear();
             detalles.Clear();
+            if (dataGridView_historial.Rows.Count > 0)
+                dataGridView_historial.CurrentCell = dataGridView_historial[0, 0];
             dataGridView_historial.DataSource = null;
         }
         //------------------------------------

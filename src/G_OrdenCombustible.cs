@@ -41,6 +41,8 @@ namespace Flota
         {
             try
             {
+                if (dataGridView_ordenes.Rows.Count > 0)
+                    dataGridView_ordenes.CurrentCell = dataGridView_ordenes[0, 0];
                 dataGridView_ordenes.DataSource = null;
                 textBox_chofer.Clear();
                 if (!comboBox_patente.Text.Equals(""))

@@ -39,6 +39,8 @@ namespace Flota
             comboBox_comuna.Text = "";
             textBox_ciudad.Clear();
             checkBox_vigente.Checked = true;
+            if (dataGridView_proveedores.Rows.Count > 0)
+                dataGridView_proveedores.CurrentCell = dataGridView_proveedores[0, 0];
             dataGridView_proveedores.DataSource = null;
         }
 

@@ -23,6 +23,8 @@ namespace Flota
             textBox_descripcion.Clear();
             comboBox_compraVenta.Text = "";
             checkBox_vigente.Checked = true;
+            if (dataGridView_movimientos.Rows.Count > 0)
+                dataGridView_movimientos.CurrentCell = dataGridView_movimientos[0, 0];
             dataGridView_movimientos.DataSource = null;
         }
 

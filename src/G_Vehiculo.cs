@@ -65,6 +65,8 @@ namespace Flota
             comboBox_empresaUsuaria.Text    = "";
             richTextBox_observacion.Clear();
             checkBox_vigente.Checked        = true;
+            if (dataGridView_vehiculos.Rows.Count > 0)
+                dataGridView_vehiculos.CurrentCell = dataGridView_vehiculos[0, 0];
             dataGridView_vehiculos.DataSource = null;
         }
         //------------------------------------

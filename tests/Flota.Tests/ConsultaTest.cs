@@ -96,6 +96,23 @@ namespace Flota.Tests
         }
 
         [Fact]
+        public void Cambiar_de_consulta_con_la_grilla_desplazada_a_la_derecha()
+        {
+            BaseDatos.Conectar();
+            Datos.Vehiculo("GH3456", "K");
+            using (G_Consulta f = Mostrar(new G_Consulta()))
+            {
+                Consultar(f, "Vehículos", "GH3456");
+                DataGridView g = Control<DataGridView>(f, "dataGridView_consulta");
+                g.CurrentCell = g[g.ColumnCount - 1, 0];
+                Assert.True(g.HorizontalScrollingOffset > 0);
+                Escribir(f, "comboBox_consulta", "Empresas");
+                Assert.Null(g.DataSource);
+                g.DrawToBitmap(new System.Drawing.Bitmap(g.Width, g.Height), g.ClientRectangle);
+            }
+        }
+
+        [Fact]
         public void Territorio_por_columna_con_comillas_y_sin_filtro()
         {
             BaseDatos.Conectar();
