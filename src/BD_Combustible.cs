@@ -14,6 +14,17 @@ namespace Flota
             return valor == null ? null : valor.Replace("'", "''");
         }
 
+        /// <summary>
+        /// The value of a literal of the Obj_* classes: null is NULL, and a quoted text loses its
+        /// quotes and the doubling of those inside.
+        /// </summary>
+        private static object Valor(string literal)
+        {
+            if (literal.Equals("null")) return DBNull.Value;
+            if (literal.StartsWith("'")) return literal.Substring(1, literal.Length - 2).Replace("''", "'");
+            return literal;
+        }
+
         public DataTable getOrdenesIncompletas(string patente)
         {
             return new S_ConsultasGenericas().Consultas_2_Dimensiones_DT(S_ConexionBD.getConexion(), " select o.COD_COMBUSTIBLE as 'Código Orden Combustible',o.CHOFER as Chofer,o.fecha_emision as 'Fecha Emisión', o.KILOMETRAJE as Kilometraje,  v.MARCA as Marca, v.MODELO as Modelo from ORDEN_COMBUSTIBLE o, VEHICULO v  where o.COD_VEHICULO=v.COD_VEHICULO and o.anulada=0 and o.LITROS is null and v.PATENTE='" + Escape(patente) + "'");
@@ -56,7 +67,20 @@ namespace Flota
                 if (!opcion.Equals("Insertar")) codigo = o.Cod_Combustible;
                 con = S_ConexionBD.getConexion();
                 con.Open();
-                SqlDataReader reader = new SqlCommand("exec dbo.setOrdenCombustible " + codigo + "," + p.Nombre_Fantasia + "," + v.Patente + "," + o.Litros + "," + o.Kilometraje + "," + o.PrecioUnitario + "," + o.Chofer + "," + o.FechaFactura + "," + o.NumeroFactura + "," + o.TipoDocumento + "," + o.Anulada.ToString() + ",'" + opcion + "'", con).ExecuteReader();
+                SqlCommand cmd = new SqlCommand("exec dbo.setOrdenCombustible @codigo,@proveedor,@patente,@litros,@kilometraje,@precio,@chofer,@fecha,@numero,@tipo,@anulada,@opcion", con);
+                cmd.Parameters.AddWithValue("@codigo", Valor(codigo));
+                cmd.Parameters.AddWithValue("@proveedor", Valor(p.Nombre_Fantasia));
+                cmd.Parameters.AddWithValue("@patente", Valor(v.Patente));
+                cmd.Parameters.AddWithValue("@litros", Valor(o.Litros));
+                cmd.Parameters.AddWithValue("@kilometraje", Valor(o.Kilometraje));
+                cmd.Parameters.AddWithValue("@precio", Valor(o.PrecioUnitario));
+                cmd.Parameters.AddWithValue("@chofer", Valor(o.Chofer));
+                cmd.Parameters.AddWithValue("@fecha", o.FechaFactura.Equals("null") ? DBNull.Value : (object)DateTime.ParseExact((string)Valor(o.FechaFactura), "dd-MM-yyyy", null));
+                cmd.Parameters.AddWithValue("@numero", Valor(o.NumeroFactura));
+                cmd.Parameters.AddWithValue("@tipo", Valor(o.TipoDocumento));
+                cmd.Parameters.AddWithValue("@anulada", o.Anulada);
+                cmd.Parameters.AddWithValue("@opcion", opcion);
+                SqlDataReader reader = cmd.ExecuteReader();
                 while (reader.Read()) codigo = reader[0].ToString();
             }
             catch (SqlException ex)

@@ -133,7 +133,9 @@ namespace Flota
             {
                 con = S_ConexionBD.getConexion();
                 con.Open();
-                logo = (byte[])new SqlCommand("select logo from EMPRESA e, VEHICULO v where e.COD_EMPRESA=v.COD_EMPRESA_USUARIA and v.PATENTE=" + v.Patente, con).ExecuteScalar();
+                SqlCommand cmd = new SqlCommand("select logo from EMPRESA e, VEHICULO v where e.COD_EMPRESA=v.COD_EMPRESA_USUARIA and v.PATENTE=@patente", con);
+                cmd.Parameters.AddWithValue("@patente", v.Patente.Replace("'", ""));
+                logo = (byte[])cmd.ExecuteScalar();
             }
             catch
             {

@@ -32,7 +32,7 @@ namespace Flota
         {
             if (cod_region.Equals(""))
                 return new S_ConsultasGenericas().Consultas_1_Dimension(S_ConexionBD.getConexion(), "select comuna from comuna order by comuna");
-            return new S_ConsultasGenericas().Consultas_1_Dimension(S_ConexionBD.getConexion(), "select comuna from comuna where cod_region=" + cod_region + " order by comuna");
+            return new S_ConsultasGenericas().Consultas_1_Dimension(S_ConexionBD.getConexion(), "select comuna from comuna where cod_region=@cod_region order by comuna", new SqlParameter("@cod_region", cod_region));
         }
 
         // <---- METODOS CONSULTA AVANZADA !> ------
@@ -100,14 +100,14 @@ namespace Flota
 
             string filtros = "";
             if (!filtro_valor1.Equals(""))
-                filtros = filtros + " and [" + filtro1 + "] like '%" + filtro_valor1.Replace("'", "''") + "%' ";
+                filtros = filtros + " and [" + filtro1.Replace("]", "]]") + "] like '%" + filtro_valor1.Replace("'", "''") + "%' ";
             if (!filtro_valor2.Equals(""))
-                filtros = filtros + " and [" + filtro2 + "] like '%" + filtro_valor2.Replace("'", "''") + "%' ";
+                filtros = filtros + " and [" + filtro2.Replace("]", "]]") + "] like '%" + filtro_valor2.Replace("'", "''") + "%' ";
             if (!filtro_valor3.Equals(""))
-                filtros = filtros + " and [" + filtro3 + "] like '%" + filtro_valor3.Replace("'", "''") + "%' ";
+                filtros = filtros + " and [" + filtro3.Replace("]", "]]") + "] like '%" + filtro_valor3.Replace("'", "''") + "%' ";
 
             if (!rango_fecha.Equals(""))
-                filtros = filtros + " and [" + rango_fecha + "] between '" + (fecha_desde ?? "").Replace("'", "''") + "' and '" + (fecha_hasta ?? "").Replace("'", "''") + "'";
+                filtros = filtros + " and [" + rango_fecha.Replace("]", "]]") + "] between '" + (fecha_desde ?? "").Replace("'", "''") + "' and '" + (fecha_hasta ?? "").Replace("'", "''") + "'";
 
             string query = "select  [Nombre Usuario], [Nombre Completo], [Fecha Registro], [Sección Afectada], [Acción Realizada], [Valor Original], [Valor Nuevo] " +
                 "from dbo.getRegistro where [Nombre Usuario]=[Nombre Usuario]" + filtros + " order by [Fecha Registro] desc";

@@ -10,15 +10,17 @@ namespace Util
     public class S_ConsultasGenericas
     {
         /// <summary>
-        /// Devuelve la primera columna de cada fila.
+        /// Devuelve la primera columna de cada fila; los parámetros llevan los valores de la consulta.
         /// </summary>
-        public ArrayList Consultas_1_Dimension(SqlConnection con, string consulta)
+        public ArrayList Consultas_1_Dimension(SqlConnection con, string consulta, params SqlParameter[] parametros)
         {
             ArrayList lista = new ArrayList();
             try
             {
                 con.Open();
-                using (SqlDataReader dr = new SqlCommand(consulta, con).ExecuteReader())
+                SqlCommand cmd = new SqlCommand(consulta, con);
+                cmd.Parameters.AddRange(parametros);
+                using (SqlDataReader dr = cmd.ExecuteReader())
                 {
                     while (dr.Read())
                         lista.Add(dr[0]);

@@ -59,6 +59,7 @@ namespace Flota.Tests
             Assert.Equal(1, proveedores.Rows.Count);
             Assert.Equal("GRAN SANTIAGO", proveedores.Rows[0]["Ciudad"]);
             Assert.Equal("10000013-K", proveedores.Rows[0]["Rut"]);
+            Assert.Equal(new object[] { "Las Condes", "Maipú", "Ñuñoa", "Providencia", "Puente Alto", "Santiago" }, new BD_Util().getNombreComunas("13").ToArray());
         }
 
         private static void Usuario(Form f, string clave, bool jefe)
