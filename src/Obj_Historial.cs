@@ -49,7 +49,7 @@ namespace Flota
                     // as "7".
                     codHistorial = numero.ToString();
                 }
-                catch
+                catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El código del movimiento debe ser numérico y entero");
                 }
@@ -75,7 +75,7 @@ namespace Flota
                     _FechaDT = DBNull.Value;
                 else
                 {
-                    if (value.ToString() == string.Empty)
+                    if (value != DBNull.Value && value.ToString() == string.Empty)
                         throw new Exception("La fecha del movimiento no puede estar vacía.");
                     // The text "null" and DBNull both mean no date. Empty text is rejected
                     // instead.
@@ -135,7 +135,7 @@ namespace Flota
                         throw new S_Excepcion("E", "El kilometraje no puede ser menor que cero");
                     kilometraje = numero.ToString();
                 }
-                catch
+                catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El kilometraje debe ser numérico y entero");
                 }
@@ -156,7 +156,7 @@ namespace Flota
                         throw new S_Excepcion("E", "El neto no puede ser menor que cero");
                     neto = numero.ToString();
                 }
-                catch
+                catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El neto debe ser numérico y entero");
                 }
@@ -178,7 +178,7 @@ namespace Flota
                     iva = numero.ToString();
                     
                 }
-                catch
+                catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El IVA debe ser numérico y entero");
                 }
@@ -199,7 +199,7 @@ namespace Flota
                         throw new S_Excepcion("E", "El total no puede ser menor que cero");
                     total = numero.ToString();
                 }
-                catch
+                catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El total debe ser numérico y entero");
                 }
@@ -211,8 +211,8 @@ namespace Flota
             get { return observacion; }
             set 
             {
-                // An empty observation becomes the bare word null, which ValidarNeto checks for.
-                if (value.Equals("") || value == null)
+                // An empty or null observation becomes the bare word null, which ValidarNeto checks for.
+                if (value == null || value.Equals(""))
                     observacion = "null";
                 else
                 {
@@ -253,7 +253,7 @@ namespace Flota
                         throw new S_Excepcion("E", "El código del detalle no puede ser menor que cero");
                     codDetalle = numero.ToString();
                 }
-                catch
+                catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El código del detalle debe ser numérico");
                 }
@@ -288,7 +288,7 @@ namespace Flota
                         throw new S_Excepcion("E", "La cantidad no puede ser menor que cero");
                     cantidad_detalle = numero.ToString();
                 }
-                catch
+                catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "La cantidad debe ser numérica y entera");
                 }
@@ -309,7 +309,7 @@ namespace Flota
                         throw new S_Excepcion("E", "El value del detalle no puede ser menor que cero.");
                     valor_detalle = numero.ToString();
                 }
-                catch
+                catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El valor del detalle debe ser numerico");
                 }

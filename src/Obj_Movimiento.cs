@@ -33,7 +33,7 @@ namespace Flota
                         throw new S_Excepcion("E", "El código del movimiento no puede ser menor que cero");
                     codMovimiento = numero.ToString();
                 }
-                catch
+                catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El código del movimiento debe ser numérico y entero");
                 }

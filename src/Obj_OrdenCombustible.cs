@@ -40,7 +40,7 @@ namespace Flota
                         throw new S_Excepcion("E", "El código de la orden no puede ser menor que cero");
                     codCombustible = numero.ToString();
                 }
-                catch
+                catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El código de la orden debe ser numérico y entero");
                 }
@@ -68,8 +68,8 @@ namespace Flota
                         throw new S_Excepcion("E", "Los litros de combustible no pueden tener más de 5 enteros");
                     if (value.Contains(",") && value.Substring(value.IndexOf(",") + 1, value.Length - value.IndexOf(",")-1).Length > 1)
                         throw new S_Excepcion("E", "Los litros de combustible no pueden tener más de 1 decimal");
-                    // Without a comma, up to 6 characters are allowed.
-                    if (!value.Contains(",") && value.Length > 6)
+                    // Without a comma, up to 5 characters are allowed, as with PrecioUnitario.
+                    if (!value.Contains(",") && value.Length > 5)
                         throw new S_Excepcion("E", "Formato incorrecto de los litros de combustible.\nFormato: 00000,0");
                     try
                     {
@@ -102,7 +102,7 @@ namespace Flota
                         throw new S_Excepcion("E", "El kilometraje no puede ser menor que cero");
                     kilometraje = numero.ToString();
                 }
-                catch
+                catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El kilometraje debe ser numérico y entero");
                 }
@@ -216,7 +216,7 @@ namespace Flota
                             throw new S_Excepcion("E", "El número de factura o guía no puede ser menor que cero");
                         numeroFactura = numero.ToString();
                     }
-                    catch
+                    catch (Exception ex) when (!(ex is S_Excepcion))
                     {
                         throw new S_Excepcion("E", "El número de factura o guía debe ser numérico y entero");
                     }

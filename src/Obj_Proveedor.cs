@@ -33,7 +33,7 @@ namespace Flota
                     int cod = Int32.Parse(value);
                     if (cod < 0) throw new S_Excepcion("E", "El código del proveedor no puede ser menor que cero");
                     cod_proveedor = cod.ToString();
-                } catch
+                } catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El código del proveedor debe ser numérico");
                 }
@@ -132,7 +132,7 @@ namespace Flota
                         int rt = Int32.Parse(value);
                         if (rt < 0) throw new S_Excepcion("E", "El rut del proveedor no puede ser menor que cero");
                         rut = rt.ToString();
-                    } catch
+                    } catch (Exception ex) when (!(ex is S_Excepcion))
                     {
                         throw new S_Excepcion("E", "El rut debe ser numérico y entero");
                     }
@@ -150,8 +150,7 @@ namespace Flota
                 else
                 {
                     if (value.Length > 1) throw new S_Excepcion("E", "El dígito verificador del proveedor no puede tener más de 1 carácter");
-                    // Quotes are added but not doubled, since only one character is allowed.
-                    dv = "'" + value.ToUpper().Trim() + "'";
+                    dv = "'" + value.ToUpper().Trim().Replace("'", "''") + "'";
                 }
             }
         }

@@ -23,8 +23,9 @@ namespace Flota
                 {
                     Int16 ms = Int16.Parse(value);
                     if (ms < 0) throw new S_Excepcion("E", "El mes no debe ser menor que cero.");
+                    if (ms < 1 || ms > 12) throw new S_Excepcion("E", "El mes debe estar entre 01 y 12.");
                     mes = ms.ToString();
-                } catch
+                } catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El mes debe ser numérico y entero en formato MM");
                 }
@@ -46,7 +47,7 @@ namespace Flota
                     Int16 an = Int16.Parse(value);
                     if (an < 0) throw new S_Excepcion("E", "El año no debe ser menor que cero.");
                     anio = an.ToString();
-                } catch
+                } catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El año debe ser numérico y entero en formato AAAA");
                 }

@@ -38,7 +38,7 @@ namespace Flota
                     // Unlike the supplier code, the text is kept as typed, so "00042" is stored
                     // with its zeros. Five characters keep any accepted value within Int32.
                     codVehiculo = value;
-                } catch
+                } catch (Exception ex) when (!(ex is S_Excepcion))
                 {
                     throw new S_Excepcion("E", "El código del vehículo debe ser numérico y entero.");
                 }
@@ -65,7 +65,7 @@ namespace Flota
             {
                 if (value.Equals("") || value == null) throw new S_Excepcion("E", "El dígito verificador de la patente no puede estar vacío");
                 if (value.Length != 1) throw new S_Excepcion("E", "El dígito verificador debe tener 1 carácter");
-                dvPatente = "'" + value.ToUpper().Trim() + "'";
+                dvPatente = "'" + value.ToUpper().Trim().Replace("'", "''") + "'";
             }
         }
 
@@ -175,7 +175,7 @@ namespace Flota
                 // Optional: empty becomes the unquoted null. There is no length limit. A number
                 // beyond Int32 fails Parse and reports the numeric message. For example, "010" is
                 // stored as "10".
-                if (value.Equals("") || value == null) mantencionCada = "null";
+                if (value == null || value.Equals("")) mantencionCada = "null";
                 else
                 {
                     try
@@ -183,7 +183,7 @@ namespace Flota
                         Int32 mc = Int32.Parse(value);
                         if (mc < 0) throw new S_Excepcion("E", "El kilometraje de cada mantención no puede ser menor que cero");
                         mantencionCada = mc.ToString();
-                    } catch
+                    } catch (Exception ex) when (!(ex is S_Excepcion))
                     {
                         throw new S_Excepcion("E", "El kilometraje de cada mantención debe ser numérico y entero.");
                     }
@@ -198,7 +198,7 @@ namespace Flota
             {
                 // Optional like the maintenance interval. The text is trimmed and quotes are
                 // doubled, but case is kept, up to 200 characters.
-                if (value.Equals("") || value == null) observacion = "null";
+                if (value == null || value.Equals("")) observacion = "null";
                 else
                 {
                     if (value.Length > 200) throw new S_Excepcion("E", "La observación no puede tener más de 200 carácteres");

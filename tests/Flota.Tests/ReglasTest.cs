@@ -86,7 +86,7 @@ namespace Flota.Tests
             Assert.Equal("null", v.Mantencion_Cada);
             v.Mantencion_Cada = "010";
             Assert.Equal("10", v.Mantencion_Cada);
-            Assert.Equal("El kilometraje de cada mantención debe ser numérico y entero.", Rechaza(() => v.Mantencion_Cada = "-5"));
+            Assert.Equal("El kilometraje de cada mantención no puede ser menor que cero", Rechaza(() => v.Mantencion_Cada = "-5"));
             v.Fecha_Adquisicion = "01-02-2020";
             Assert.Equal("'01-02-2020'", v.Fecha_Adquisicion);
             Assert.Equal("La fecha de adquisición no tiene el formato correcto", Rechaza(() => v.Fecha_Adquisicion = "2020-02-01"));
@@ -136,8 +136,10 @@ namespace Flota.Tests
             Assert.Equal("7", p.Cod_Proveedor);
             Assert.Equal("El rut debe ser numérico y entero", Rechaza(() => p.RUT = "12.345"));
             p.RUT = "012345678";
-            p.DV = "5";
             Assert.Equal("12345678", p.RUT);
+            p.DV = "'";
+            Assert.Equal("''''", p.DV);
+            p.DV = "5";
             p.Validar_Rut();
             p.DV = "4";
             Assert.Equal("El Rut del proveedor es incorrecto", Rechaza(() => p.Validar_Rut()));
@@ -163,14 +165,19 @@ namespace Flota.Tests
             Assert.Equal("'20-11-2026'", h.Fecha);
             Assert.Equal("La fecha del movimiento no tiene el formato correcto", Rechaza(() => h.Fecha = "2026-11-20"));
             Assert.Equal("El neto debe ser numérico y entero", Rechaza(() => h.Neto = "10.5"));
-            Assert.Equal("El total debe ser numérico y entero", Rechaza(() => h.Total = "-1"));
+            Assert.Equal("El total no puede ser menor que cero", Rechaza(() => h.Total = "-1"));
             h.Neto = "0";
             h.Observacion = "";
+            Assert.Equal("Debe ingresar una observación", Rechaza(() => h.ValidarNeto()));
+            h.Observacion = null;
             Assert.Equal("Debe ingresar una observación", Rechaza(() => h.ValidarNeto()));
             h.Observacion = " o'k ";
             Assert.Equal("'O''K'", h.Observacion);
             h.ValidarNeto();
             h.FechaDT = "null";
+            Assert.Equal(System.DBNull.Value, h.FechaDT);
+            h.FechaDT = "20-11-2026";
+            h.FechaDT = System.DBNull.Value;
             Assert.Equal(System.DBNull.Value, h.FechaDT);
             Assert.Throws<System.Exception>(() => h.FechaDT = "");
         }
@@ -201,7 +208,7 @@ namespace Flota.Tests
         }
 
         [Fact]
-        public void Tiempo_anio_numerico_de_cuatro_digitos()
+        public void Tiempo_mes_de_1_a_12_y_anio_de_cuatro_digitos()
         {
             Obj_Tiempo t = new Obj_Tiempo();
             t.Anio = "0210";
@@ -210,6 +217,8 @@ namespace Flota.Tests
             Assert.Equal("El año debe ser numérico y entero en formato AAAA", Rechaza(() => t.Anio = "20a0"));
             t.Mes = "03";
             Assert.Equal("3", t.Mes);
+            Assert.Equal("El mes debe estar entre 01 y 12.", Rechaza(() => t.Mes = "13"));
+            Assert.Equal("El mes debe estar entre 01 y 12.", Rechaza(() => t.Mes = "0"));
         }
     }
 }
