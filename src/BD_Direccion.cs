@@ -70,7 +70,8 @@ namespace Flota
       
 
         public string getGPS(string empresa, string direccion) {
-            return new S_ConsultasGenericas().Consultas_1_Dimension(S_ConexionBD.getConexion(), "select gps from direccion d, empresa e where d.cod_empresa=e.cod_empresa and d.direccion = '"+Escape(direccion)+"' and e.nombre_fantasia='" + Escape(empresa) + "'").ToArray().GetValue(0).ToString();
+            object[] gps = new S_ConsultasGenericas().Consultas_1_Dimension(S_ConexionBD.getConexion(), "select gps from direccion d, empresa e where d.cod_empresa=e.cod_empresa and d.direccion = '"+Escape(direccion)+"' and e.nombre_fantasia='" + Escape(empresa) + "'").ToArray();
+            return gps.Length == 0 ? "" : gps.GetValue(0).ToString();
         }
 
 

@@ -309,15 +309,15 @@ namespace Flota
                 }
                 catch (Exception)
                 {
-                    throw new Exception("No se encuentra el archivo");
+                    throw new S_Excepcion("E", "No se encuentra el archivo");
                 }
 
             }
-            catch
+            catch (Exception e) when (!(e is S_Excepcion))
             {
-
+                throw new S_Excepcion("E", "No se puede abrir el archivo adjunto");
             }
-            finally { }
+            finally { if (con != null) con.Close(); }
         }
 
 

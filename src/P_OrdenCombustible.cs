@@ -52,10 +52,11 @@ namespace Flota
                 {
                     if (logo_emp != null)
                     {
-                        Stream memStream = new MemoryStream(logo_emp);
                         // The logo is scaled to 72 by 72. If decoding fails, it is left out
                         // instead of aborting the preview.
-                        logo = new Bitmap(Image.FromStream(memStream), 72, 72);
+                        using (Stream memStream = new MemoryStream(logo_emp))
+                        using (Image imagen = Image.FromStream(memStream))
+                            logo = new Bitmap(imagen, 72, 72);
                     }
                 }
                 catch { logo = null; }
@@ -85,8 +86,9 @@ namespace Flota
                 {
                     if (logo_emp != null)
                     {
-                        Stream memStream = new MemoryStream(logo_emp);
-                        logo = new Bitmap(Image.FromStream(memStream), 72, 72);
+                        using (Stream memStream = new MemoryStream(logo_emp))
+                        using (Image imagen = Image.FromStream(memStream))
+                            logo = new Bitmap(imagen, 72, 72);
                     }
                 }
                 catch { logo = null; }

@@ -58,8 +58,9 @@ namespace Flota {
             // logo is still drawn. Any logo is scaled to a fixed 72 x 72 copy whatever its source
             // size.
             if (logo_emp != null) {
-                 MemoryStream ms = new MemoryStream(logo_emp);
-                 logo = new Bitmap(Image.FromStream(ms), 72, 72);
+                 using (MemoryStream ms = new MemoryStream(logo_emp))
+                 using (Image imagen = Image.FromStream(ms))
+                     logo = new Bitmap(imagen, 72, 72);
             }
             printDoc.DefaultPageSettings = pgSettings;
             PrintPreviewDialog pg = new PrintPreviewDialog();
@@ -84,8 +85,9 @@ namespace Flota {
             this.detalle = detalle;
             try {
                 if (logo_emp != null) {
-                    Stream ms = new MemoryStream(logo_emp);
-                    logo = new Bitmap(Image.FromStream(ms), 72, 72);
+                    using (Stream ms = new MemoryStream(logo_emp))
+                    using (Image imagen = Image.FromStream(ms))
+                        logo = new Bitmap(imagen, 72, 72);
                 }
                 PrintDialog pdi = new PrintDialog();
                 pdi.UseEXDialog = true;

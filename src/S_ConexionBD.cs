@@ -59,10 +59,13 @@ namespace Flota
                     }
                     catch (SqlException ex)
                     {
-                        // In this branch both fields keep their values, so the object created
-                        // above is returned and cached.
+                        // The connection made with the expired password is not kept, so the
+                        // next call connects again.
                         if (ex.Number == 18488) //password caducada
+                        {
                             new G_CambiaPassword(StringConexion).ShowDialog();
+                            ConexionSQL = null;
+                        }
                         else
                         {
                             // Both fields are cleared, so later calls return null until a set*

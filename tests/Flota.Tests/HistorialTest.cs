@@ -104,8 +104,11 @@ namespace Flota.Tests
                 Clic(f, "button_preliminar");
                 Assert.True(PixelesDeLaVistaPrevia() > 500);
 
+                string adjunto = Control<DataGridView>(f, "dataGridView_archivos").Rows[0].Cells["Código Adjunto"].Value.ToString();
                 Clic(f, "button_eliminarArchivo");
                 Assert.Equal(0, Control<DataGridView>(f, "dataGridView_archivos").Rows.Count);
+                Assert.Throws<Util.S_Excepcion>(() => new BD_Historial().getArchivo(adjunto));
+                Assert.Equal("No se puede abrir el archivo adjunto", dialogos.Ultimo);
 
                 Clic(f, "button_anular");
                 Assert.Equal("Movimiento anulado", dialogos.Ultimo);
