@@ -109,7 +109,7 @@ namespace Flota
                     printDoc.DefaultPageSettings = pgSettings;
                     printDoc.PrinterSettings = printDialog.PrinterSettings;
                     // The order number appears as the job name in the print queue.
-                    printDoc.DocumentName = "Orden de Combustible N° " + datos[0, 0].ToString();
+                    printDoc.DocumentName = "Orden de Combustible N° " + datos[0, 0];
                     printDoc.Print();
                 }
             }
@@ -124,13 +124,12 @@ namespace Flota
             int left = bounds.HardMarginLeft;
             int top = bounds.HardMarginTop;
             int right = left + 700;
-            int bottom = e.MarginBounds.Bottom;
 
             // Printer graphics start at the hard margin, so subtracting it places the left edge 77
-            // units (7.7625 × 10 truncated) from the paper edge. The content is 700 units wide.
-            left = (int)(7.7625 * 10) - bounds.HardMarginLeft;
+            // units from the paper edge. The content is 700 units wide.
+            left = 77 - bounds.HardMarginLeft;
             right = left + 700;
-            top = (int)(3.0 * 10) - bounds.HardMarginTop;
+            top = 30 - bounds.HardMarginTop;
             // Adding the margin back leaves top at 30 whatever the printer reports.
             top += bounds.HardMarginTop;
             altoLetra = altoSansSerif * fuente.Size + 2f;
@@ -141,30 +140,30 @@ namespace Flota
             //ENCABEZADO
             StringFormat formato = new StringFormat();
             formato.Alignment = StringAlignment.Center;
-            // Title band height is 211276 / 10000 ≈ 21.13 units.
-            e.Graphics.DrawString("ORDEN DE COMBUSTIBLE N° " + datos[0, 0].ToString(), fuenteGrande, brocha, getRectangleF(left, PosicionY, right - left, 211276f / 10000), formato);
+            // Title band height is about 21.13 units.
+            e.Graphics.DrawString("ORDEN DE COMBUSTIBLE N° " + datos[0, 0], fuenteGrande, brocha, getRectangleF(left, PosicionY, right - left, 21.1276f), formato);
             // The logo sits at the left of the title band, 20 units in.
             if (logo != null) e.Graphics.DrawImage(logo, left + 20f, top + 1);
 
             PosicionY += altoLetra * 3f;
             // The firm box is six lines tall for five text lines. Values start pos = 120 units in,
             // after the labels.
-            Rectangle DatosGeneraciente = new Rectangle(left, (int)PosicionY, right - left, (int)(altoLetra * 6f));
-            e.Graphics.DrawRectangle(Pens.Black, DatosGeneraciente);
-            e.Graphics.DrawString(datos[0, 2].ToString().ToUpper(), fuenteNegrita, brocha, DatosGeneraciente.Left, PosicionY);
+            Rectangle DatosEmpresa = new Rectangle(left, (int)PosicionY, right - left, (int)(altoLetra * 6f));
+            e.Graphics.DrawRectangle(Pens.Black, DatosEmpresa);
+            e.Graphics.DrawString(datos[0, 2].ToUpper(), fuenteNegrita, brocha, DatosEmpresa.Left, PosicionY);
             PosicionY += altoLetra;
-            e.Graphics.DrawString("Rut", fuente, brocha, DatosGeneraciente.Left, PosicionY);
-            e.Graphics.DrawString(": " + datos.GetValue(0, 3).ToString(), fuente, brocha, DatosGeneraciente.Left + pos, PosicionY);
+            e.Graphics.DrawString("Rut", fuente, brocha, DatosEmpresa.Left, PosicionY);
+            e.Graphics.DrawString(": " + datos.GetValue(0, 3).ToString(), fuente, brocha, DatosEmpresa.Left + pos, PosicionY);
             PosicionY += altoLetra;
-            e.Graphics.DrawString("Giro", fuente, brocha, DatosGeneraciente.Left, PosicionY);
-            e.Graphics.DrawString(": " + datos.GetValue(0, 4).ToString(), fuente, brocha, DatosGeneraciente.Left + pos, PosicionY);
+            e.Graphics.DrawString("Giro", fuente, brocha, DatosEmpresa.Left, PosicionY);
+            e.Graphics.DrawString(": " + datos.GetValue(0, 4).ToString(), fuente, brocha, DatosEmpresa.Left + pos, PosicionY);
             PosicionY += altoLetra;
-            e.Graphics.DrawString("Dirección", fuente, brocha, DatosGeneraciente.Left, PosicionY);
-            e.Graphics.DrawString(": " + datos.GetValue(0, 5).ToString(), fuente, brocha, DatosGeneraciente.Left + pos, PosicionY);
+            e.Graphics.DrawString("Dirección", fuente, brocha, DatosEmpresa.Left, PosicionY);
+            e.Graphics.DrawString(": " + datos.GetValue(0, 5).ToString(), fuente, brocha, DatosEmpresa.Left + pos, PosicionY);
             PosicionY += altoLetra;
-            e.Graphics.DrawString("Teléfono", fuente, brocha, DatosGeneraciente.Left, PosicionY);
-            e.Graphics.DrawString(": " + datos.GetValue(0, 6).ToString(), fuente, brocha, DatosGeneraciente.Left + pos, PosicionY);
-            //Fin DatosGeneraciente
+            e.Graphics.DrawString("Teléfono", fuente, brocha, DatosEmpresa.Left, PosicionY);
+            e.Graphics.DrawString(": " + datos.GetValue(0, 6).ToString(), fuente, brocha, DatosEmpresa.Left + pos, PosicionY);
+            //Fin DatosEmpresa
 
             PosicionY += altoLetra * 2f + 13f;
             //Datos Proveedor
@@ -203,7 +202,6 @@ namespace Flota
 
             // Leaves five lines of blank space for the signature.
             PosicionY += altoLetra * 5f;
-            pos /= 1;
             //Firma del Encargado
             e.Graphics.DrawString("__________________________", fuente, brocha, getRectangleF(400 + pos + 20, PosicionY, 200f, altoLetra), formato);
             formato.Alignment = StringAlignment.Center;
@@ -217,8 +215,7 @@ namespace Flota
         }
         private RectangleF getRectangleF(float PosicionH, float PosicionV, float Ancho, float Alto)
         {
-            RectangleF rect = new RectangleF(PosicionH, PosicionV, Ancho, Alto);
-            return rect;
+            return new RectangleF(PosicionH, PosicionV, Ancho, Alto);
         }
     }
 }

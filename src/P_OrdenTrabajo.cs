@@ -131,7 +131,6 @@ namespace Flota {
             int PosicionV = PageBounds.HardMarginTop;
             //algunas posiciones de máxima longitud
             int Maximo_H = PosicionH + 700;
-            int Limite_V = e.MarginBounds.Bottom;
             // The left edge is 77 minus the hard left margin. Maximo_H is always 700 to the right
             // of it, which is the width every panel uses.
             PosicionH = 77 - PageBounds.HardMarginLeft;
@@ -268,9 +267,6 @@ namespace Flota {
             int x3 = x2 + 70;
             int x4 = x3 + 70;
             int x5 = x4 + 70;
-            //solo para las lineas que le dan los espacios
-            Pen LineaVertical = new Pen(Color.Black);
-            LineaVertical.Width = 0.5f;
             //panel de datos
             e.Graphics.DrawLine(Pens.Black, rec_4.Left, PosicionY, rec_4.Right, PosicionY);
             e.Graphics.DrawString("Descripción Trabajo", fuenteChica, b, x1, PosicionY);
@@ -327,7 +323,6 @@ namespace Flota {
                                       480, altoLetra * 5.5f), centrado_sup_der);
             }
 
-            int col_totales = 80;
             //linea horizontal 1
             centrado_sup_der.Alignment = StringAlignment.Center;
             // col_2 is reused here as the 70 offset of the totals box from resto_col. Labels sit
@@ -336,7 +331,7 @@ namespace Flota {
             e.Graphics.DrawString("VALOR NETO", fuente, b, resto_col + col_2, PosicionY);
             // ToMoneda receives the raw text of each amount column, and " $" and ".-" are added
             // around its result.
-            e.Graphics.DrawString(" $" + new S_Convertir().ToMoneda(datos.Rows[0][18].ToString()) + ".-",
+            e.Graphics.DrawString(" $" + convertir.ToMoneda(datos.Rows[0][18].ToString()) + ".-",
                                   fuente, b, resto_col + col_2 + 110, PosicionY);
             e.Graphics.DrawLine(Pens.Black, resto_col + col_2, PosicionY, Maximo_H, PosicionY);
             e.Graphics.DrawLine(Pens.Black, resto_col + col_2, PosicionY, resto_col + col_2, PosicionY + altoLetra);
@@ -346,7 +341,7 @@ namespace Flota {
             PosicionY += altoLetra;
             
             e.Graphics.DrawString("I.V.A.", fuente, b, resto_col + col_2, PosicionY);
-            e.Graphics.DrawString(" $" + new S_Convertir().ToMoneda(datos.Rows[0][19].ToString()) + ".-",
+            e.Graphics.DrawString(" $" + convertir.ToMoneda(datos.Rows[0][19].ToString()) + ".-",
                                   fuente, b, resto_col + col_2 + 110, PosicionY);
             e.Graphics.DrawLine(Pens.Black, resto_col + col_2, PosicionY, Maximo_H, PosicionY);
             e.Graphics.DrawLine(Pens.Black, resto_col + col_2, PosicionY, resto_col + col_2, PosicionY + altoLetra);
@@ -355,7 +350,7 @@ namespace Flota {
             //linea horizontal 3
             PosicionY += altoLetra;
             e.Graphics.DrawString("TOTAL", fuenteNegrita, b, resto_col + col_2, PosicionY);
-            e.Graphics.DrawString(" $" + new S_Convertir().ToMoneda(datos.Rows[0][20].ToString()) + ".-",
+            e.Graphics.DrawString(" $" + convertir.ToMoneda(datos.Rows[0][20].ToString()) + ".-",
                                   fuenteNegrita, b, resto_col + col_2 + 110, PosicionY);
             e.Graphics.DrawLine(Pens.Black, resto_col + col_2, PosicionY, Maximo_H, PosicionY);
             e.Graphics.DrawLine(Pens.Black, resto_col + col_2, PosicionY, resto_col + col_2, PosicionY + altoLetra);
@@ -377,8 +372,7 @@ namespace Flota {
         }
 
         private RectangleF getRectangleF(Single PosicionH, Single PosicionV, Single Ancho, Single Alto) {
-            RectangleF x = new RectangleF(PosicionH, PosicionV, Ancho, Alto);
-            return x;
+            return new RectangleF(PosicionH, PosicionV, Ancho, Alto);
         }
 
 
