@@ -92,7 +92,7 @@ namespace Flota
 
         }
 
-        public DataTable getListadoArchivos2(string patente)
+        public DataTable getListadoArchivosPatente(string patente)
         {
             patente = (patente ?? "").Replace("'", "''");
             return new S_ConsultasGenericas().Consultas_2_Dimensiones_DT(S_ConexionBD.getConexion(), " select a.ID_ADJUNTO as 'Código Adjunto', a.NOMBRE_ARCHIVO as 'Nombre Archivo', a.EXTENSION_ARCHIVO as 'Extensión Archivo', a.FECHA as 'Fecha' " +
@@ -145,9 +145,7 @@ namespace Flota
                 {
                     if (!fila[1].ToString().Equals(""))
                     {
-                        byte[] byteArchivo = new byte[524000];
-
-                        byteArchivo = System.IO.File.ReadAllBytes(fila[1].ToString() + "\\\\" + fila[2].ToString() + fila[3].ToString());
+                        byte[] byteArchivo = System.IO.File.ReadAllBytes(fila[1].ToString() + "\\\\" + fila[2].ToString() + fila[3].ToString());
 
                         string cod_adjunto = "null";
                         if (!fila[0].Equals(""))
@@ -201,7 +199,7 @@ namespace Flota
                 comando.Parameters.Add("@FECHA", System.Data.SqlDbType.DateTime).Value = h.FechaDT;
                 comando.Parameters.Add("@KILOMETRAJE", System.Data.SqlDbType.Int).Value = h.Kilometraje;
                 comando.Parameters.Add("@NETO", System.Data.SqlDbType.Int).Value = h.Neto;
-                comando.Parameters.Add("@IVA", System.Data.SqlDbType.Int).Value = h.IVA; ;
+                comando.Parameters.Add("@IVA", System.Data.SqlDbType.Int).Value = h.IVA;
                 comando.Parameters.Add("@TOTAL", System.Data.SqlDbType.Int).Value = h.Total;
                 comando.Parameters.Add("@OBSERVACION", System.Data.SqlDbType.VarChar).Value = h.Observacion.Replace("'", "");
                 comando.Parameters.Add("@RAZON_SOCIAL_PROVEEDOR", System.Data.SqlDbType.VarChar).Value = DBNull.Value;
@@ -297,7 +295,6 @@ namespace Flota
 
                 byteArchivo = (byte[])new SqlCommand("select ARCHIVO from ADJUNTO where ID_ADJUNTO=" + idAdjunto, con).ExecuteScalar();
                 con.Close();
-                byte[] destino = new byte[200];
 
                 string carpeta_temporal = Application.LocalUserAppDataPath + "\\temp " + DateTime.Now.TimeOfDay.TotalMinutes.ToString() + dt.Rows[0][1].ToString();
 

@@ -33,16 +33,16 @@ namespace Flota
         public void setProveedor(Obj_Proveedor p, string contexto)
         {
             SqlConnection con = null;
-            string nombre_empresa = "null";
+            string cod_proveedor = "null";
 
             try
             {
                 if (!contexto.Equals("Insertar"))
-                    nombre_empresa = p.Cod_Proveedor;
+                    cod_proveedor = p.Cod_Proveedor;
                 con = S_ConexionBD.getConexion();
                 con.Open();
 
-                new SqlCommand("exec dbo.setProveedor " + nombre_empresa + "," + p.Razon_Social + "," + p.Nombre_Fantasia + "," + p.RUT + "," +
+                new SqlCommand("exec dbo.setProveedor " + cod_proveedor + "," + p.Razon_Social + "," + p.Nombre_Fantasia + "," + p.RUT + "," +
                     p.DV + "," + p.Direccion + "," + p.Comuna + "," + p.Ciudad + "," + p.Vigente.ToString() + ",'" + contexto + "'", con).ExecuteNonQuery();
             }
             catch (SqlException sql_e)

@@ -130,14 +130,14 @@ namespace Flota.Tests
             List<Flota.Obj_Adjunto> adjuntos = new List<Flota.Obj_Adjunto> { new Flota.Obj_Adjunto { NombreArchivo = "factura", ExtensionArchivo = ".pdf", Archivo = archivo } };
             new BD_Historial().setAdjunto(h, m, v, adjuntos);
 
-            DataTable lista = new BD_Historial().getListadoArchivos2("FGHJ56");
+            DataTable lista = new BD_Historial().getListadoArchivosPatente("FGHJ56");
             Assert.Equal("factura", lista.Rows[0]["Nombre Archivo"]);
             string id = lista.Rows[0]["Código Adjunto"].ToString();
             Assert.Equal(archivo, (byte[])new S_ConsultasGenericas().Consultas_1_Dimension(S_ConexionBD.getConexion(), "select ARCHIVO from ADJUNTO where ID_ADJUNTO=" + id)[0]);
 
             // A failure inside the transaction leaves nothing behind.
             Assert.ThrowsAny<System.Exception>(() => new BD_Historial().setAdjunto(h, m, v, new List<Flota.Obj_Adjunto> { adjuntos[0], adjuntos[0] }));
-            Assert.Equal(1, new BD_Historial().getListadoArchivos2("FGHJ56").Rows.Count);
+            Assert.Equal(1, new BD_Historial().getListadoArchivosPatente("FGHJ56").Rows.Count);
             Assert.Equal(1, new BD_Historial().getHistorial("FGHJ56", "Cualquiera", null).Rows.Count);
         }
     }
