@@ -95,7 +95,6 @@ namespace Flota
             {
                 throw new S_Excepcion("E", "No se puede actualizar/eliminar el nombre de usuario");
             }
-            finally { }
 
         }
 
@@ -108,7 +107,7 @@ namespace Flota
                 con.Open();
                 SqlCommand comando = new SqlCommand(" update usuario set version=@version where nombre_usuario=@nombre_usuario", con);
                 comando.Parameters.AddWithValue("@version", Assembly.GetExecutingAssembly().GetName().Version.ToString());
-                comando.Parameters.AddWithValue("@nombre_usuario", Convert.ToString(S_NivelAcceso.Nombre_Usuario));
+                comando.Parameters.AddWithValue("@nombre_usuario", S_NivelAcceso.Nombre_Usuario);
                 comando.ExecuteNonQuery();
             }
             catch

@@ -40,7 +40,7 @@ namespace Flota
                 // Each combo gets its own copy of the list. Two combos bound to the same list
                 // instance share one position in the form's BindingContext, so picking an owner
                 // would also change the user company.
-                comboBox_empresaUsuaria.DataSource = ((ArrayList)datos.Clone());
+                comboBox_empresaUsuaria.DataSource = datos.Clone();
             }
             catch
             {

@@ -109,7 +109,7 @@ namespace Flota
 
                 try
                 {
-                    DateTime fec = DateTime.ParseExact(value, "dd-MM-yyyy", null);
+                    DateTime.ParseExact(value, "dd-MM-yyyy", null);
                     // Stored with the quotes around it. The parsed DateTime is used only as a
                     // format check.
                     fecha = "'" + value + "'";

@@ -186,7 +186,7 @@ namespace Flota
                     {
                         // The parse only checks the format. The original text is what gets stored,
                         // wrapped in quotes.
-                        DateTime fec = DateTime.ParseExact(value, "dd-MM-yyyy", null);
+                        DateTime.ParseExact(value, "dd-MM-yyyy", null);
                         fechaFactura = "'" + value + "'";
                     }
                     catch

@@ -147,7 +147,7 @@ namespace Flota
                     // The hyphens in the format are literal, so the text must be two-digit day,
                     // two-digit month and four-digit year separated by hyphens. The stored value
                     // is the original text in quotes, not a reformatted date.
-                    System.DateTime dt = DateTime.ParseExact(value, "dd-MM-yyyy", null);
+                    DateTime.ParseExact(value, "dd-MM-yyyy", null);
                     fechaAdquisicion = "'" + value + "'";
                 } catch
                 {

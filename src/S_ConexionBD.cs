@@ -83,13 +83,6 @@ namespace Flota
                     }
                 }
             }
-            else
-            {
-                if (ConexionSQL == null)
-                {
-                    ConexionSQL = null;
-                }
-            }
             return ConexionSQL;
         }
 

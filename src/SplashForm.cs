@@ -44,7 +44,7 @@ namespace Flota {
         }
 
         public string AssemblyCopyright { get {
-            object[] attribute = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false) as object[];
+            object[] attribute = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
             // Empty when the assembly has no AssemblyCopyright attribute.
             if(attribute.Length == 0) { return ""; }
             return ((AssemblyCopyrightAttribute)attribute[0]).Copyright;
